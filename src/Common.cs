@@ -1,4 +1,4 @@
-namespace pcupcftool
+namespace Common
 {
     using System;
     using System.IO;
