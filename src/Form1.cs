@@ -511,13 +511,19 @@ namespace pcupcftool
                     sFileName.Contains("UPDATE.INI") ||
                     sFileName.Contains("CONFUPD.INI")
                     ) // do not allow to remove critical files
-                    dataGridView2.Rows[e.RowIndex].Cells[1].Value = (object)true;
+                {
+                    // Only a changed value is written back: Mono raises CellValueChanged even
+                    // for an unchanged one, and each write calls this handler again.
+                    if (!Convert.ToBoolean(dataGridView2.Rows[e.RowIndex].Cells[1].Value))
+                        dataGridView2.Rows[e.RowIndex].Cells[1].Value = (object)true;
+                }
                 else
                 {
                     // A row with no file name, such as the Add row, cannot be included.
                     if (Convert.ToString(dataGridView2.Rows[e.RowIndex].Cells[0].Value).Length == 0)
                     { //turn off inclusion
-                        dataGridView2.Rows[e.RowIndex].Cells[1].Value = (object)false;
+                        if (Convert.ToBoolean(dataGridView2.Rows[e.RowIndex].Cells[1].Value))
+                            dataGridView2.Rows[e.RowIndex].Cells[1].Value = (object)false;
                     }
                     else
                     {

@@ -74,5 +74,26 @@ namespace pcupcftool.Tests
                 Assert.False(Get<Button>(form, "btnApply").Enabled);
             }
         }
+    
+        [Fact]
+        public void GridEditsKeepProtectedFilesAndAddConfUpd()
+        {
+            using (Form1 form = Start(
+                "update.ini", "[Common]\nFiles=2\nFile1=client.dll\nFile2=update.ini\n",
+                "upcftool.ini", "[General]\nClnConfFile=client.ini\n",
+                "client.ini", ClientIni))
+            {
+                DataGridView files = Get<DataGridView>(form, "dataGridView2");
+                files.Rows[1].Cells[1].Value = false;
+                Assert.Equal(true, files.Rows[1].Cells[1].Value);
+
+                DataGridView conf = Get<DataGridView>(form, "dataGridView1");
+                conf.Rows[0].Cells[2].Value = "beta";
+                Assert.Equal(true, conf.Rows[0].Cells[3].Value);
+                Assert.Equal(new[] { "client.dll", "ConfUpd.Ini", "update.ini", "" }, Column(files, 0));
+                Assert.Equal("Add File", files.Rows[3].Cells[2].Value);
+                Assert.True(Get<Button>(form, "btnApply").Enabled);
+            }
+        }
     }
 }
