@@ -549,6 +549,7 @@ namespace pcupcftool
                     // bInitPaint keeps InitSetConfig's writes to the Set column from counting as
                     // edits.
                     bInitPaint = true;
+                    dataGridView1.Rows.Clear();
                     this.txtClnConfFile.Text = ofn.SafeFileName;
                     if (txtClnConfFile.Text.Length > 0)
                     {
