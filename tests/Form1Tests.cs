@@ -4,14 +4,25 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-// Form1 reads and writes its ini files in the one output folder, so tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace pcupcftool.Tests
 {
     public class Form1Tests
     {
-        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        // Form1 reads and writes its ini files in the one output folder, so tests run one at a
+        // time (xunit.runner.json), without shadow copies, so that Mono finds psgetver there.
+        static readonly string Dir;
+
+        static Form1Tests()
+        {
+            // Form1 builds its paths onto BaseDirectory and relies on its trailing separator,
+            // which Mono leaves off the base of the domain that xunit makes for the tests.
+            Dir = AppDomain.CurrentDomain.BaseDirectory;
+            if (Dir.EndsWith(Path.DirectorySeparatorChar.ToString())) return;
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain)
+                .GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance)
+                .GetValue(AppDomain.CurrentDomain);
+            setup.ApplicationBase = Dir += Path.DirectorySeparatorChar;
+        }
 
         const string ClientIni = "[Net]\nHost=alpha\nPort=80\n[Ui]\nLang=en\n";
         const string ConfUpdIni =
@@ -93,6 +104,50 @@ namespace pcupcftool.Tests
                 Assert.Equal(new[] { "client.dll", "ConfUpd.Ini", "update.ini", "" }, Column(files, 0));
                 Assert.Equal("Add File", files.Rows[3].Cells[2].Value);
                 Assert.True(Get<Button>(form, "btnApply").Enabled);
+            }
+        }
+    
+        [Fact]
+        public void StartShowsTheClientModulesFileVersion()
+        {
+            using (Form1 form = Start(
+                "update.ini", "[Common]\nNewVersion=1.0.0.0\nFiles=1\nFile1=update.ini\n",
+                "upcftool.ini", "[General]\nClnName=pcupcftool.Tests.dll\n"))
+            {
+                Assert.Equal("7.61.502.43", Get<TextBox>(form, "txtClnVer").Text);
+            }
+        }
+
+        [Fact]
+        public void ApplyRewritesConfUpdAndRunsMkChkSum()
+        {
+            using (Form1 form = Start(
+                "update.ini", "[Common]\nFiles=3\nFile1=client.dll\nFile2=confupd.ini\nFile3=update.ini\n",
+                "upcftool.ini", "[General]\nClnConfFile=client.ini\n",
+                "client.ini", ClientIni,
+                "confupd.ini", ConfUpdIni + "[Param3]\nSection=Old\nKey=Left\nValue=1\n"))
+            {
+                Get<DataGridView>(form, "dataGridView1").Rows[2].Cells[3].Value = true;
+                typeof(Form1).GetMethod("btnApply_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(new[] {
+                    "[General]", "ConfNum=5", "Params=3",
+                    "[Param1]", "Section=Net", "Key=Port", "Value=8080",
+                    "[Param2]", "Section=Ui", "Key=Lang", "Value=en",
+                    "[Param3]", "Section=General", "Key=ConfNum", "Value=5" },
+                    File.ReadAllLines(Dir + "confupd.ini"));
+                Assert.Equal("[Common]\nFiles=3\nFile1=client.dll\nFile2=confupd.ini\nFile3=update.ini\n",
+                    File.ReadAllText(Dir + "update.ini"));
+                // client.dll is listed but not there; mkchksum is not waited for.
+                for (int i = 0; i < 100 && !File.Exists(Dir + "chksum.txt"); i++)
+                    System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(200);
+                string[] sums = File.ReadAllLines(Dir + "chksum.txt");
+                Assert.Equal(2, sums.Length);
+                Assert.StartsWith("confupd.ini=", sums[0]);
+                Assert.StartsWith("update.ini=", sums[1]);
+                Assert.False(Get<Button>(form, "btnApply").Enabled);
             }
         }
     }
