@@ -1,5 +1,6 @@
 namespace IniFileAccess
 {
+    using System;
     using System.Collections.Generic;
     using System.IO;
 
@@ -10,7 +11,7 @@ namespace IniFileAccess
     /// </summary>
     public class IniFile
     {
-        public string path;
+        private string path;
 
         public IniFile(string INIPath)
         {
@@ -102,7 +103,7 @@ namespace IniFileAccess
                 string name = SectionOf(lines[end]);
                 if (name == null) continue;
                 if (start >= 0) break;
-                if (string.Equals(name, Section, System.StringComparison.OrdinalIgnoreCase)) start = end;
+                if (string.Equals(name, Section, StringComparison.OrdinalIgnoreCase)) start = end;
             }
             return start;
         }
@@ -111,7 +112,7 @@ namespace IniFileAccess
         {
             for (int i = start + 1; start >= 0 && i < end; i++)
             {
-                if (string.Equals(KeyOf(lines[i]), Key, System.StringComparison.OrdinalIgnoreCase)) return i;
+                if (string.Equals(KeyOf(lines[i]), Key, StringComparison.OrdinalIgnoreCase)) return i;
             }
             return -1;
         }
