@@ -85,7 +85,7 @@ namespace pcupcftool.Tests
                 Assert.False(Get<Button>(form, "btnApply").Enabled);
             }
         }
-    
+
         [Fact]
         public void GridEditsKeepProtectedFilesAndAddConfUpd()
         {
@@ -106,7 +106,7 @@ namespace pcupcftool.Tests
                 Assert.True(Get<Button>(form, "btnApply").Enabled);
             }
         }
-    
+
         [Fact]
         public void StartShowsTheClientModulesFileVersion()
         {
