@@ -48,6 +48,27 @@ namespace pcupcftool.Tests
             return (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        /// <summary>
+        /// Answers the next file dialog with the given name, typed into its focused file name
+        /// box and accepted.
+        /// </summary>
+        static void AnswerFileDialog(string name)
+        {
+            Timer timer = new Timer { Interval = 500 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms)
+                    if (!(dialog is Form1))
+                    {
+                        timer.Stop();
+                        dialog.ActiveControl.Text = name;
+                        dialog.AcceptButton.PerformClick();
+                        return;
+                    }
+            };
+            timer.Start();
+        }
+
         static string[] Column(DataGridView grid, int column)
         {
             string[] values = new string[grid.Rows.Count];
@@ -104,6 +125,24 @@ namespace pcupcftool.Tests
                 Assert.Equal(new[] { "client.dll", "ConfUpd.Ini", "update.ini", "" }, Column(files, 0));
                 Assert.Equal("Add File", files.Rows[3].Cells[2].Value);
                 Assert.True(Get<Button>(form, "btnApply").Enabled);
+            }
+        }
+
+        [Fact]
+        public void BrowseConfReplacesTheConfigurationRows()
+        {
+            using (Form1 form = Start(
+                "update.ini", "[Common]\nFiles=1\nFile1=update.ini\n",
+                "upcftool.ini", "[General]\nClnConfFile=client.ini\n",
+                "client.ini", ClientIni,
+                "other.ini", "[Db]\nName=main\n"))
+            {
+                AnswerFileDialog("other.ini");
+                typeof(Form1).GetMethod("btnBrowseConf_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal("other.ini", Get<TextBox>(form, "txtClnConfFile").Text);
+                Assert.Equal(new[] { "Name" }, Column(Get<DataGridView>(form, "dataGridView1"), 1));
             }
         }
 
