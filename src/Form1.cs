@@ -124,8 +124,8 @@ namespace pcupcftool
                             // These writes raise CellValueChanged. Every caller of Fill1stGridView
                             // sets bInitPaint first, so the loaded values are not treated as user
                             // edits.
-                            dataGridView1.Rows[j].Cells[2].Value = (object)sValue;
-                            dataGridView1.Rows[j].Cells[3].Value = (object)true;
+                            dataGridView1.Rows[j].Cells[2].Value = sValue;
+                            dataGridView1.Rows[j].Cells[3].Value = true;
                         }
                     }
                 }
@@ -409,7 +409,7 @@ namespace pcupcftool
                 // since the user has changed the value
                 // we need to set the Set key to true
                 // for entry to be written to configuration file
-                dataGridView1.Rows[i].Cells[3].Value = (object)true;
+                dataGridView1.Rows[i].Cells[3].Value = true;
                 ConfigChanged();
                 bConfUpdateRequired = true;
                 CheckConfUpdIncluded();
@@ -457,13 +457,13 @@ namespace pcupcftool
                             dataGridView2.Rows[iEnd - 1].Cells[1].Value = dataGridView2.Rows[iEnd - 2].Cells[1].Value;
                             dataGridView2.Rows[iEnd - 1].Cells[2].Value = dataGridView2.Rows[iEnd - 2].Cells[2].Value;
                             dataGridView2.Rows[iEnd].Cells[2].Value = "Add File";
-                            dataGridView2.Rows[iEnd - 2].Cells[0].Value = (object)ofn.SafeFileName;
-                            dataGridView2.Rows[iEnd - 2].Cells[1].Value = (object)true;
+                            dataGridView2.Rows[iEnd - 2].Cells[0].Value = ofn.SafeFileName;
+                            dataGridView2.Rows[iEnd - 2].Cells[1].Value = true;
                             dataGridView2.Rows[iEnd - 2].Cells[2].Value = "Browse for File";
                         }
                         else
                         {
-                            dataGridView2.Rows[iFileBrowseRow].Cells[0].Value = (object)ofn.SafeFileName;
+                            dataGridView2.Rows[iFileBrowseRow].Cells[0].Value = ofn.SafeFileName;
                         }
                     }
                 }
@@ -495,8 +495,8 @@ namespace pcupcftool
             dataGridView2.Rows[iEnd - 1].Cells[1].Value = dataGridView2.Rows[iEnd - 2].Cells[1].Value;
             dataGridView2.Rows[iEnd - 1].Cells[2].Value = "Browse for File";
             dataGridView2.Rows[iEnd].Cells[2].Value = "Add File";
-            dataGridView2.Rows[iEnd - 2].Cells[0].Value = (object)"ConfUpd.Ini";
-            dataGridView2.Rows[iEnd - 2].Cells[1].Value = (object)true;
+            dataGridView2.Rows[iEnd - 2].Cells[0].Value = "ConfUpd.Ini";
+            dataGridView2.Rows[iEnd - 2].Cells[1].Value = true;
             dataGridView2.Rows[iEnd - 2].Cells[2].Value = "Browse for File";
         }
         private void dataGridView2_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -515,7 +515,7 @@ namespace pcupcftool
                     // Only a changed value is written back: Mono raises CellValueChanged even
                     // for an unchanged one, and each write calls this handler again.
                     if (!Convert.ToBoolean(dataGridView2.Rows[e.RowIndex].Cells[1].Value))
-                        dataGridView2.Rows[e.RowIndex].Cells[1].Value = (object)true;
+                        dataGridView2.Rows[e.RowIndex].Cells[1].Value = true;
                 }
                 else
                 {
@@ -523,7 +523,7 @@ namespace pcupcftool
                     if (Convert.ToString(dataGridView2.Rows[e.RowIndex].Cells[0].Value).Length == 0)
                     { //turn off inclusion
                         if (Convert.ToBoolean(dataGridView2.Rows[e.RowIndex].Cells[1].Value))
-                            dataGridView2.Rows[e.RowIndex].Cells[1].Value = (object)false;
+                            dataGridView2.Rows[e.RowIndex].Cells[1].Value = false;
                     }
                     else
                     {
