@@ -30,7 +30,7 @@ namespace Common
             // The count includes the last entry's null; dropping it keeps Split from adding an
             // empty element. For example, "a=1\0b=2\0" gives 8, so 7 characters are read.
             string str = Marshal.PtrToStringAuto(lpReturnedString, ((int) length) - 1);
-            section = str.Split(new char[1]);
+            section = str.Split('\0');
             Marshal.FreeCoTaskMem(lpReturnedString);
             return true;
         }
