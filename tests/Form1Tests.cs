@@ -48,6 +48,12 @@ namespace pcupcftool.Tests
             return (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        static void Click(Form1 form, string handler)
+        {
+            typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
         /// <summary>
         /// Answers the next file dialog with the given name, typed into its focused file name
         /// box and accepted.
@@ -138,8 +144,7 @@ namespace pcupcftool.Tests
                 "other.ini", "[Db]\nName=main\n"))
             {
                 AnswerFileDialog("other.ini");
-                typeof(Form1).GetMethod("btnBrowseConf_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Click(form, "btnBrowseConf_Click");
 
                 Assert.Equal("other.ini", Get<TextBox>(form, "txtClnConfFile").Text);
                 Assert.Equal(new[] { "Name" }, Column(Get<DataGridView>(form, "dataGridView1"), 1));
@@ -167,8 +172,7 @@ namespace pcupcftool.Tests
                 "confupd.ini", ConfUpdIni + "[Param3]\nSection=Old\nKey=Left\nValue=1\n"))
             {
                 Get<DataGridView>(form, "dataGridView1").Rows[2].Cells[3].Value = true;
-                typeof(Form1).GetMethod("btnApply_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Click(form, "btnApply_Click");
 
                 Assert.Equal(new[] {
                     "[General]", "ConfNum=5", "Params=3",
